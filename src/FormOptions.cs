@@ -208,6 +208,7 @@ namespace NiceSQL
 				try
 				{
 					valueRead = (int) key.GetValue("SelectColoumns");
+					Options.SELECT_COLOUMNS = valueRead;
 				}
 				catch
 				{}
