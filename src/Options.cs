@@ -3,7 +3,7 @@ namespace NiceSQL
 	/// <summary>
 	/// The formatting options in use. FormOptions reads them from the registry and sets them on Ok.
 	/// </summary>
-	public class Options
+	public static class Options
 	{
 		// the values stored in the registry, the same as FormOptions' fields of these names
 		public const int CASE_UPPER = 1;
