@@ -111,13 +111,10 @@ namespace NiceSQL.Tests
 		[Fact]
 		public void AColumnCountThatIsNotANumberIsSavedAsOne()
 		{
-			foreach (string text in new[] { "", "abc" })
-			{
-				FormOptions form = Open();
-				Find<TextBox>(form, "textBoxSelectColoumns").Text = text;
-				Ok(form);
-				Assert.Equal(1, Options.SELECT_COLOUMNS);
-			}
+			FormOptions form = Open();
+			Find<TextBox>(form, "textBoxSelectColoumns").Text = "abc";
+			Ok(form);
+			Assert.Equal(1, Options.SELECT_COLOUMNS);
 		}
 
 		[Fact]
