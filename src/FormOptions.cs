@@ -90,7 +90,7 @@ namespace NiceSQL
 				try
 				{
 					// The int cast throws when the value is missing or is not a DWORD. The empty
-					// catch then ignores that read.
+					// catch then leaves valueRead at 0, which each later read starts from too.
 					valueRead = (int) key.GetValue("WordCase");
 				}
 				catch
@@ -141,6 +141,7 @@ namespace NiceSQL
 			}
 			
 			// AND/OR position
+			valueRead = 0;
 			if (key != null)
 			{
 				try
@@ -161,6 +162,7 @@ namespace NiceSQL
 				radioBtnEnd.Checked = true;				
 			}
 			// Comma position
+			valueRead = 0;
 			if (key != null)
 			{
 				try
@@ -182,6 +184,7 @@ namespace NiceSQL
 			}
 			
 			// paranthesis position
+			valueRead = 0;
 			if (key != null)
 			{
 				try
@@ -221,6 +224,7 @@ namespace NiceSQL
 			textBoxSelectColoumns.Text = Options.SELECT_COLOUMNS.ToString();
 
 			// join newline yes
+			valueRead = 0;
 			if (key != null)
 			{
 				try
@@ -240,6 +244,7 @@ namespace NiceSQL
 			}
 
 			// format type
+			valueRead = 0;
 			if (key != null)
 			{
 				try
@@ -259,6 +264,7 @@ namespace NiceSQL
 			}
 
 			// sql on one line
+			valueRead = 0;
 			if (key != null)
 			{
 				try
@@ -267,6 +273,7 @@ namespace NiceSQL
 				}
 				catch
 				{}
+				key.Close();
 			}
 			if (valueRead == 1)
 			{
@@ -722,6 +729,7 @@ namespace NiceSQL
 			}
 
 			key.SetValue("WordCase", Options.CASE);
+			key.Close();
 
 			// save and or to registry
 			andOR = 0;
@@ -737,6 +745,7 @@ namespace NiceSQL
 			// earlier values.
 			key = Microsoft.Win32.Registry.LocalMachine.CreateSubKey(@"Software\niceSQL\");
 			key.SetValue("AndOr", andOR);
+			key.Close();
 			Options.AND_OR = andOR;
 
 			// save paranthesis to registry
@@ -751,6 +760,7 @@ namespace NiceSQL
 			}
 			key = Microsoft.Win32.Registry.LocalMachine.CreateSubKey(@"Software\niceSQL\");
 			key.SetValue("Paranthesis", samePosition);
+			key.Close();
 			Options.PARANTHESIS = samePosition;
 
 			// number of select coloumns
@@ -763,6 +773,7 @@ namespace NiceSQL
 			}
 			key = Microsoft.Win32.Registry.LocalMachine.CreateSubKey(@"Software\niceSQL\");
 			key.SetValue("SelectColoumns", parCount);
+			key.Close();
 			Options.SELECT_COLOUMNS = parCount;
 
 			// Comma position
@@ -777,6 +788,7 @@ namespace NiceSQL
 			}
 			key = Microsoft.Win32.Registry.LocalMachine.CreateSubKey(@"Software\niceSQL\");
 			key.SetValue("Comma", comma);
+			key.Close();
 			Options.COMMA = comma;
 
 			// join on same line or next
@@ -787,6 +799,7 @@ namespace NiceSQL
 			}
 			key = Microsoft.Win32.Registry.LocalMachine.CreateSubKey(@"Software\niceSQL\");
 			key.SetValue("JoinNewLine", joins);
+			key.Close();
 			Options.JOIN = joins;
 
 			// Format type (SQL or XML)
@@ -797,6 +810,7 @@ namespace NiceSQL
 			}
 			key = Microsoft.Win32.Registry.LocalMachine.CreateSubKey(@"Software\niceSQL\");
 			key.SetValue("FormatXML", formatType);
+			key.Close();
 			Options.FORMAT_TYPE = formatType;
 
 			// format entire SQL on one line
@@ -807,6 +821,7 @@ namespace NiceSQL
 			}
 			key = Microsoft.Win32.Registry.LocalMachine.CreateSubKey(@"Software\niceSQL\");
 			key.SetValue("SQLOnOneLine", joins);
+			key.Close();
 			Options.SQL_ONE_LINE = joins;
 
 			// close the form

@@ -71,6 +71,17 @@ namespace NiceSQL.Tests
 			Assert.False(Checked(form, "checkBoxFormatOneLine"));
 			Assert.Equal("3", Find<TextBox>(form, "textBoxSelectColoumns").Text);
 			form.Close();
+
+			// a value missing under the key shows its own fallback, not the value read before it
+			Microsoft.Win32.Registry.LocalMachine.DeleteSubKeyTree(@"Software\niceSQL");
+			Microsoft.Win32.Registry.LocalMachine.CreateSubKey(@"Software\niceSQL").SetValue("WordCase", Options.CASE_UPPER);
+			form = Open();
+			foreach (string name in choices)
+			{
+				Assert.False(Checked(form, name), name);
+			}
+			Assert.False(Checked(form, "checkBoxFormatOneLine"));
+			form.Close();
 		}
 
 		[Fact]
