@@ -678,8 +678,8 @@ namespace NiceSQL
 			int caseKeywords;
 			Microsoft.Win32.RegistryKey key;
 			int andOR;
-			int samePosition;
-			int parCount;
+			int paranthesis;
+			int selectColoumns;
 			int comma;
 			int joins;			
 			int formatType;
@@ -749,32 +749,32 @@ namespace NiceSQL
 			Options.AND_OR = andOR;
 
 			// save paranthesis to registry
-			samePosition = 0;
+			paranthesis = 0;
 			if (radioBtnParanthesisSame.Checked)
 			{
-				samePosition = this.PARANTHESIS_SAME;
+				paranthesis = this.PARANTHESIS_SAME;
 			}
 			if (radioBtnParanthesisNew.Checked)
 			{
-				samePosition = this.PARANTHESIS_NEW;
+				paranthesis = this.PARANTHESIS_NEW;
 			}
 			key = Microsoft.Win32.Registry.LocalMachine.CreateSubKey(@"Software\niceSQL\");
-			key.SetValue("Paranthesis", samePosition);
+			key.SetValue("Paranthesis", paranthesis);
 			key.Close();
-			Options.PARANTHESIS = samePosition;
+			Options.PARANTHESIS = paranthesis;
 
 			// number of select coloumns
-			parCount = 1;
+			selectColoumns = 1;
 			// Text that is not an integer, such as "abc" or an empty box, falls back to 1. Zero
 			// and negative numbers are kept as parsed, e.g. "-2" is stored as -2.
-			if (!int.TryParse(textBoxSelectColoumns.Text, out parCount))
+			if (!int.TryParse(textBoxSelectColoumns.Text, out selectColoumns))
 			{
-				parCount = 1;
+				selectColoumns = 1;
 			}
 			key = Microsoft.Win32.Registry.LocalMachine.CreateSubKey(@"Software\niceSQL\");
-			key.SetValue("SelectColoumns", parCount);
+			key.SetValue("SelectColoumns", selectColoumns);
 			key.Close();
-			Options.SELECT_COLOUMNS = parCount;
+			Options.SELECT_COLOUMNS = selectColoumns;
 
 			// Comma position
 			comma = 0;
