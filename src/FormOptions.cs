@@ -683,6 +683,7 @@ namespace NiceSQL
 			int comma;
 			int joins;			
 			int formatType;
+			int oneLine;
 
 			// convert what is chosen as a case and set the registry value also
 			int wordCase = 0;
@@ -814,15 +815,15 @@ namespace NiceSQL
 			Options.FORMAT_TYPE = formatType;
 
 			// format entire SQL on one line
-			joins = 0;
+			oneLine = 0;
 			if (checkBoxFormatOneLine.Checked)
 			{
-				joins = 1;
+				oneLine = 1;
 			}
 			key = Microsoft.Win32.Registry.LocalMachine.CreateSubKey(@"Software\niceSQL\");
-			key.SetValue("SQLOnOneLine", joins);
+			key.SetValue("SQLOnOneLine", oneLine);
 			key.Close();
-			Options.SQL_ONE_LINE = joins;
+			Options.SQL_ONE_LINE = oneLine;
 
 			// close the form
 			this.Close();
