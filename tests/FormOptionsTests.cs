@@ -59,7 +59,7 @@ namespace NiceSQL.Tests
 			Find<TextBox>(form, "textBoxSelectColoumns").Text = "3";
 			Ok(form);
 			Assert.True(form.IsDisposed);
-			Assert.Equal(new[] { 5, 1, 1, 1, 3, 1, 2, 0 }, new[] { Options.CASE, Options.AND_OR, Options.COMMA, Options.PARANTHESIS, Options.SELECT_COLOUMNS, Options.JOIN, Options.FORMAT_TYPE, Options.SQL_ONE_LINE });
+			Assert.Equal(new[] { Options.CASE_LOWER_KEYWORDS_ONLY, Options.AND_OR_BEGINNING, Options.COMMA_BEGINNING, Options.PARANTHESIS_SAME, 3, Options.JOIN_NEWLINE, Options.FORMAT_XML, 0 }, new[] { Options.CASE, Options.AND_OR, Options.COMMA, Options.PARANTHESIS, Options.SELECT_COLOUMNS, Options.JOIN, Options.FORMAT_TYPE, Options.SQL_ONE_LINE });
 
 			// as at a new start of the program
 			Options.SELECT_COLOUMNS = 0;
